@@ -27,7 +27,7 @@ namespace LowLevelPdf
                  pFile = Marshal.StringToCoTaskMemAnsi(_pdfFile);
                  pOut = Marshal.StringToCoTaskMemAnsi(_outputFile);
                  // The native call returns a signed result code.
-                 retVal = Module._startPDFExtraction((sbyte*)pFile, (sbyte*)pOut);
+                 retVal = NativeMethods._startPDFExtraction((sbyte*)pFile, (sbyte*)pOut);
 
             }
             catch (Exception)
@@ -63,9 +63,9 @@ namespace LowLevelPdf
 
     #endregion
 
-    #region class Module
+    #region class NativeMethods
 
-    class Module
+    class NativeMethods
     {
         [DllImport("pdf.dll", EntryPoint = "_startPDFExtraction")]
         unsafe public static extern int _startPDFExtraction(sbyte* _ptrPDFFile, sbyte* _ptrPDFOutput);
